@@ -50,6 +50,7 @@ public class LevelTests : Scene {
 		GameObject shot = Inactive("Shot");
 		TimeLimiter limiter = shot.AddComponent<TimeLimiter>();
 		limiter.living = 0.05f;
+		Host.Frame();
 		shot.SetActive(true);
 
 		Host.Frame();

@@ -24,11 +24,12 @@ public class StateTests : Scene {
 		controller.SetController("Play");
 		Assert.False(title.activeSelf);
 		controller.SetController("Missing");
+		controller.SetController("Title");
 		controller.BackController();
 
-		Assert.True(title.activeSelf);
-		Assert.Equal(new[] { "Play OnEnable", "Play OnDisable", "Play OnEnable", "Play OnDisable" }, playLog.log);
-		Assert.Equal(new[] { "State OnEnable", "State ChangeController 0", "State ChangeViewer -1", "State ChangeController 1", "State ChangeController 0" }, stateLog.log);
+		Assert.False(title.activeSelf);
+		Assert.Equal(new[] { "Play OnEnable", "Play OnDisable", "Play OnEnable", "Play OnDisable", "Play OnEnable" }, playLog.log);
+		Assert.Equal(new[] { "State OnEnable", "State ChangeController 0", "State ChangeViewer -1", "State ChangeController 1", "State ChangeController 0", "State ChangeController 1" }, stateLog.log);
 	}
 
 	[Fact]
