@@ -66,9 +66,8 @@ public class GameRuleController : MonoBehaviour {
 
 					switch(who) {
 					case Priority.Win:
-						// Win mode ends the match once at most one team has fallen while some team
-						// still lives.
-						if (0 < survivors && fallneddowns <= 1) {
+						// Win mode ends the match once exactly one team still lives.
+						if (0 < survivors && survivors <= 1) {
 							enabled = false;
 						}
 						break;

@@ -148,7 +148,7 @@ public class PrimitiveTokenizer {
 			// double.Parse throws on a token like "-" or "1.2.3", which the number rule still lets
 			// through.
 			if (headSign[text[currentPoint]] == TokenType.Number) {
-				return double.Parse(text.Substring(currentPoint, currentLength));
+				return double.Parse(text.Substring(currentPoint, currentLength), System.Globalization.CultureInfo.InvariantCulture);
 			} else {
 				return 0;
 			}

@@ -14,8 +14,8 @@ public class StoryManager : MonoBehaviour {
 	/// <summary>
 	/// Design resolution; GUI is scaled from it to the real screen.
 	/// </summary>
-	public int width = Screen.width;
-	public int height = Screen.height;
+	public int width = 640;
+	public int height = 480;
 
 	private void ToInitialize() {
 

@@ -61,10 +61,11 @@ public class MatchTests : Scene {
 	}
 
 	[Theory]
-	[InlineData(Priority.Win, 5, 5, true)]
+	[InlineData(Priority.Win, 5, 5, false)]
+	[InlineData(Priority.Win, 5, 0, true)]
 	[InlineData(Priority.Win, 0, 0, false)]
 	[InlineData(Priority.Lose, 5, 5, false)]
-	public void SurvivalRulesEndTheMatchAsWritten(Priority who, int red, int blue, bool ends) {
+	public void SurvivalRulesEndTheMatch(Priority who, int red, int blue, bool ends) {
 		GameRuleController rule = Rule(who, Team("Red", red), Team("Blue", blue));
 		Host.Frame();
 		Assert.Equal(!ends, rule.enabled);

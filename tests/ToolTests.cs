@@ -6,15 +6,15 @@ using Xunit;
 public class ToolTests : Scene {
 	[Fact]
 	public void StoryScalesItsFieldFromTheDesignSize() {
+		int width = Screen.width, height = Screen.height;
+		Screen.width = 1280;
+		Screen.height = 960;
 		GameObject storyObject = Inactive("Story");
 		StoryManager story = storyObject.AddComponent<StoryManager>();
 		storyObject.GetComponent<MenuController>().controllers = new[] { new GameObject("Page") };
 		story.fieldRect = new Rect(10, 20, 100, 50);
 		story.text = "Once";
 		storyObject.SetActive(true);
-		int width = Screen.width, height = Screen.height;
-		Screen.width = width * 2;
-		Screen.height = height * 2;
 
 		string printed = Printed(() => Host.Frame());
 		Screen.width = width;
@@ -47,6 +47,8 @@ public class ToolTests : Scene {
 
 	[Fact]
 	public void TokenizerSplitsWordsNumbersAndSigns() {
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 		PrimitiveTokenizer tokens = new PrimitiveTokenizer("x1=-3+1.5");
 		Assert.Equal(TokenType.Word, tokens.nextType);
 		Assert.Equal("x1", tokens.word);
@@ -59,6 +61,7 @@ public class ToolTests : Scene {
 		Assert.Equal(6, tokens.currentIndex);
 		Assert.Equal(1.5, tokens.number);
 		Assert.Equal(TokenType.End, tokens.nextType);
+		System.Globalization.CultureInfo.CurrentCulture = culture;
 	}
 
 	[Theory]
