@@ -55,12 +55,12 @@ public class GameRuleController : MonoBehaviour {
 			case Match.Survival:
 				{
 					int survivors = 0;
-					int fallneddowns = 0;
+					int fallen = 0;
 					foreach(Team team in teams) {
 						if (team.live) {
 							survivors++;
 						} else {
-							fallneddowns++;
+							fallen++;
 						}
 					}
 
@@ -74,7 +74,7 @@ public class GameRuleController : MonoBehaviour {
 					case Priority.Lose:
 						// Lose mode ends once at most one team survives and at least one has
 						// fallen.
-						if (survivors <= 1 && 0 < fallneddowns) {
+						if (survivors <= 1 && 0 < fallen) {
 							enabled = false;
 						}
 						break;
