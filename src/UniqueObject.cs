@@ -9,8 +9,7 @@ public class UniqueObject : MonoBehaviour {
 	/// </summary>
 	private void Awake() {
 		DontDestroyOnLoad(gameObject);
-		foreach(Object found in FindObjectsOfType(typeof(UniqueObject))) {
-			UniqueObject unique = found as UniqueObject;
+		foreach(UniqueObject unique in FindObjectsOfType(typeof(UniqueObject))) {
 			if (gameObject != unique.gameObject) {
 				Destroy(gameObject);
 			}
