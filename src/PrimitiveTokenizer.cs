@@ -42,8 +42,8 @@ public class PrimitiveTokenizer {
 
 	//	文字のマッピングを初期化
 	public void ClearToken() {
-		// Stops before 0xFFFF, so that char has no entry and looking it up throws.
-		for(char c = (char)0x0; c < 0xFFFF; c++) {
+		// Stops before char.MaxValue, so that char has no entry and looking it up throws.
+		for(char c = char.MinValue; c < char.MaxValue; c++) {
 			singleSign[c] = TokenType.Sign;
 			streamSign[c] = TokenType.Sign;
 			headSign[c] = TokenType.Sign;
