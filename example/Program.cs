@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-// The start: plays Unity's part for one small scene built from src/'s classes. The scene is
+// Plays Unity's part for one small scene built from src/'s classes. The scene is
 // built inactive, its serialized fields set, then activated; frames and the DamagePoint's
 // OnTriggerEnter go through the stand-in, which delivers every message.
 public class Announcer : MonoBehaviour {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 3: damage by element, health, health over the network.
+// Tests of damage by element, health, health over the network.
 public class DamageTests : Scene {
 	[Fact]
 	public void TriggerLowersHealthByTheAmplitudeAndDiesOnce() {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 12 to 15: additive levels, level history, one of a kind, lifetime.
+// Tests of additive levels, level history, one of a kind, lifetime.
 public class LevelTests : Scene {
 	[Fact]
 	public void AdditionAsksForEachLevelAdditively() {

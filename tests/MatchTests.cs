@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 4 and 5: teams and match rules.
+// Tests of teams and match rules.
 public class MatchTests : Scene {
 	private static HealthController Member(int health) {
 		HealthController member = new GameObject("Member").AddComponent<HealthController>();

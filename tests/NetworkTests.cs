@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 10 and 11: network callbacks and position sync.
+// Tests of network callbacks and position sync.
 public class NetworkTests : Scene {
 	[Fact]
 	public void NetworkBehaviourForwardsMessagesToServerAndOwner() {

@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine;
 using Xunit;
 
-// Jobs 6 to 9: game state, menu, pose and tag switch.
+// Tests of game state, menu, pose and tag switch.
 public class StateTests : Scene {
 	[Fact]
 	public void StateShowsTheSerializedControllerAndSwitchesByName() {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Jobs 16 to 20: story screen, ranking, weighted pick, tokens, curves.
+// Tests of story screen, ranking, weighted pick, tokens, curves.
 public class ToolTests : Scene {
 	[Fact]
 	public void StoryScalesItsFieldFromTheDesignSize() {
