@@ -73,7 +73,7 @@ public class GameStateController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only one step of history is kept; calling it twice toggles between two states.
+	/// Only one step of history is kept; calling it twice stays on the state it returned to.
 	/// </summary>
 	public void BackController() {
 		controllerIndex = beforeController;
